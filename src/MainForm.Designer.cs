@@ -235,7 +235,7 @@ namespace DefaultNamespace {
 			settingsToolStripMenuItem = new ToolStripMenuItem("View", null, alwaysOnTopToolStripMenuItem, languageToolStripMenuItem);
 			aboutToolStripMenuItem = new ToolStripMenuItem("About");
 			exitToolStripMenuItem = new ToolStripMenuItem("Exit");
-			toolStripDropDownButton1 = new ToolStripDropDownButton("Start", null, refreshValuesToolStripMenuItem, saveChangesToolStripMenuItem, settingsToolStripMenuItem, aboutToolStripMenuItem, exitToolStripMenuItem);
+			toolStripDropDownButton1 = new ToolStripDropDownButton { Text = "Start", DropDownItems = { refreshValuesToolStripMenuItem, saveChangesToolStripMenuItem, settingsToolStripMenuItem, aboutToolStripMenuItem, exitToolStripMenuItem } };
 			toolStripProgressBar1 = new ToolStripProgressBar { Visible = false };
 			statusStrip1 = new StatusStrip { Items = { toolStripDropDownButton1, toolStripProgressBar1 } };
 			
