@@ -146,14 +146,14 @@ namespace DefaultNamespace
 				
 				
 				// StartTime throws for processes the current user cannot open, such as system
-				// ones; the row is still added.
+				// ones; the row is still added, with an empty start cell in its place.
 				lvi2.SubItems.Add(string.Concat(process.StartTime));
 			
 				}
 				
 				catch (Exception EG1)
 				{
-					
+					lvi2.SubItems.Add("");
 					
 				}
 				

@@ -37,6 +37,20 @@ public class MainFormTests {
 		}
 	}
 
+	// Deletes a key of the stand-in registry, which holds values only, while run runs, then puts it back.
+	static void WithoutKey(RegistryKey root, string key, Action run) {
+		RegistryKey k = root.OpenSubKey(key);
+		string[] names = k.GetValueNames();
+		object[] values = names.Select(name => k.GetValue(name)).ToArray();
+		root.DeleteSubKey(key);
+		try {
+			run();
+		} finally {
+			RegistryKey back = root.CreateSubKey(key);
+			for (int i = 0; i < names.Length; i++) back.SetValue(names[i], values[i]);
+		}
+	}
+
 	[Fact]
 	public void SystemInformationComesFromTheRegistry() {
 		using (MainForm form = Open()) {
@@ -46,6 +60,9 @@ public class MainFormTests {
 			Assert.Equal("Ayse Yilmaz", Row(list, "     Registered User").SubItems[1].Text);
 			Assert.Equal("6.0.1830", Row(list, "     Cyberlink PowerDVD").SubItems[1].Text);
 		}
+		WithoutKey(Registry.LocalMachine, @"Software\Microsoft\DirectX", () => {
+			using (MainForm form = Open()) Assert.Equal("", Row(Field<ListView>(form, "listView1"), "     DirectX").SubItems[1].Text);
+		});
 	}
 
 	[Fact]
@@ -65,6 +82,12 @@ public class MainFormTests {
 		});
 		WithValue(Registry.LocalMachine, aeDebug, "Debugger", null, () => {
 			using (MainForm form = Open()) Assert.False(Field<CheckBox>(form, "checkBox20").Checked);
+		});
+		WithoutKey(Registry.LocalMachine, aeDebug, () => {
+			using (MainForm form = Open()) {
+				Assert.False(Field<CheckBox>(form, "checkBox19").Checked);
+				Assert.True(Field<CheckBox>(form, "checkBox24").Checked);
+			}
 		});
 	}
 
@@ -175,5 +198,12 @@ public class MainFormTests {
 			Assert.DoesNotContain(list.Items.Cast<ListViewItem>(), item => item.Text == "Microsoft PowerPoint");
 			Assert.True(Field<ToolStripMenuItem>(form, "cleanSelectedRecentItemsToolStripMenuItem").Enabled);
 		}
+		WithoutKey(Registry.CurrentUser, @"Software\Microsoft\Windows\CurrentVersion\Explorer\ComDlg32\OpenSaveMRU\*", () => {
+			using (MainForm form = Open()) {
+				ListView list = Field<ListView>(form, "listView3");
+				Assert.DoesNotContain(list.Items.Cast<ListViewItem>(), item => item.Text == "Open/Save Dialogs");
+				Assert.Equal("4", Row(list, "Run").SubItems[1].Text);
+			}
+		});
 	}
 }
