@@ -26,15 +26,15 @@ namespace DefaultNamespace
 		
 			// These are value names under the key, not subkey names; each name and its data make
 			// one row.
-			string[] subkey_names = rk05.GetValueNames();
+			string[] subkey_names = machineRunKey.GetValueNames();
 			
 			// Installed Current User Programs	
 			
-			string[] subkey_names2 = rk06.GetValueNames();
+			string[] subkey_names2 = userRunKey.GetValueNames();
 			
 			// The maximum is the total value count of both keys, so the two loops below fill the
 			// bar exactly.
-			int all_entries = rk05.ValueCount + rk06.ValueCount;
+			int all_entries = machineRunKey.ValueCount + userRunKey.ValueCount;
 
 			toolStripProgressBar1.Maximum = all_entries;
 			
@@ -42,7 +42,7 @@ namespace DefaultNamespace
 			{
 				
 			
-				Object val = rk05.GetValue(name);
+				Object val = machineRunKey.GetValue(name);
 				ListViewItem lvi = new ListViewItem(name);
 				lvi.SubItems.Add(val + "");
 				
@@ -65,7 +65,7 @@ namespace DefaultNamespace
 			foreach (string name in subkey_names2)
 			{
 			
-				Object val = rk06.GetValue(name);
+				Object val = userRunKey.GetValue(name);
 				ListViewItem lvi = new ListViewItem(name);
 				lvi.SubItems.Add(val + "");
 				
