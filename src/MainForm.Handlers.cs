@@ -26,11 +26,11 @@ namespace DefaultNamespace
 		
 			// These are value names under the key, not subkey names; each name and its data make
 			// one row.
-			string[] subkey_names = machineRunKey.GetValueNames();
+			string[] value_names = machineRunKey.GetValueNames();
 			
 			// Installed Current User Programs	
 			
-			string[] subkey_names2 = userRunKey.GetValueNames();
+			string[] value_names2 = userRunKey.GetValueNames();
 			
 			// The maximum is the total value count of both keys, so the two loops below fill the
 			// bar exactly.
@@ -38,7 +38,7 @@ namespace DefaultNamespace
 
 			toolStripProgressBar1.Maximum = all_entries;
 			
-			foreach (string name in subkey_names)
+			foreach (string name in value_names)
 			{
 				
 			
@@ -62,7 +62,7 @@ namespace DefaultNamespace
 				toolStripProgressBar1.Increment(1);
 			}
 			
-			foreach (string name in subkey_names2)
+			foreach (string name in value_names2)
 			{
 			
 				Object val = userRunKey.GetValue(name);
