@@ -151,7 +151,7 @@ namespace DefaultNamespace
 			
 				}
 				
-				catch (Exception EG1)
+				catch (Exception)
 				{
 					lvi2.SubItems.Add("");
 					
@@ -218,7 +218,7 @@ namespace DefaultNamespace
 			
 			}
 			
-			catch (Exception ExceptionEditMenuItem)
+			catch (Exception)
 			{
 				
 				if (lang == "tr")
@@ -259,7 +259,7 @@ namespace DefaultNamespace
 			
 			}
 			
-			catch (Exception ExceptionEditMenuItem)
+			catch (Exception)
 			{
 				
 				if (lang == "tr")
