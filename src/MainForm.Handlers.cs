@@ -183,9 +183,7 @@ namespace DefaultNamespace
 			
 				listView2.Items.AddRange(new ListViewItem[] { lvi2 });
 			
-				var all_processes = processes.Length;
-			
-				toolStripProgressBar1.Maximum = all_processes;
+				toolStripProgressBar1.Maximum = processes.Length;
 			
 				toolStripProgressBar1.Increment(1);
 
