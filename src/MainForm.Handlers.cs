@@ -119,22 +119,22 @@ namespace DefaultNamespace
 				
 				// Responding is compared as its text form "True" or "False"; with one language
 				// item checked, exactly one status sub item is added.
-				if (string.Concat(process.Responding) == "True" && englishToolStripMenuItem.Checked)
+				if ("" + process.Responding == "True" && englishToolStripMenuItem.Checked)
 				{
 					lvi2.SubItems.Add("Running");		
 				}
 				
-				if (string.Concat(process.Responding) == "False" && englishToolStripMenuItem.Checked)
+				if ("" + process.Responding == "False" && englishToolStripMenuItem.Checked)
 				{
 					lvi2.SubItems.Add("Not Responding");		
 				}
 				
-				if (string.Concat(process.Responding) == "True" && turkishToolStripMenuItem.Checked)
+				if ("" + process.Responding == "True" && turkishToolStripMenuItem.Checked)
 				{
 					lvi2.SubItems.Add("Çalışıyor");		
 				}
 				
-				if (string.Concat(process.Responding) == "False" && turkishToolStripMenuItem.Checked)
+				if ("" + process.Responding == "False" && turkishToolStripMenuItem.Checked)
 				{
 					lvi2.SubItems.Add("Yanıt Vermiyor");		
 				}			
@@ -147,7 +147,7 @@ namespace DefaultNamespace
 				
 				// StartTime throws for processes the current user cannot open, such as system
 				// ones; the row is still added, with an empty start cell in its place.
-				lvi2.SubItems.Add(string.Concat(process.StartTime));
+				lvi2.SubItems.Add("" + process.StartTime);
 			
 				}
 				
@@ -157,27 +157,27 @@ namespace DefaultNamespace
 					
 				}
 				
-				lvi2.SubItems.Add(string.Concat(process.BasePriority));
+				lvi2.SubItems.Add("" + process.BasePriority);
 			
-				lvi2.SubItems.Add(string.Concat(process.Id));
+				lvi2.SubItems.Add("" + process.Id);
 			
-				lvi2.SubItems.Add(string.Concat(process.SessionId));
+				lvi2.SubItems.Add("" + process.SessionId);
 			
-				lvi2.SubItems.Add(string.Concat(process.HandleCount));
+				lvi2.SubItems.Add("" + process.HandleCount);
 			
-				lvi2.SubItems.Add(string.Concat(pagedmemory) + " KB");
+				lvi2.SubItems.Add(pagedmemory + " KB");
 			
-				lvi2.SubItems.Add(string.Concat(privatememory) + " KB");
+				lvi2.SubItems.Add(privatememory + " KB");
 			
-				lvi2.SubItems.Add(string.Concat(pagedsysmem) + " KB");
+				lvi2.SubItems.Add(pagedsysmem + " KB");
 			
-				lvi2.SubItems.Add(string.Concat(nonpsysmem) + " KB");
+				lvi2.SubItems.Add(nonpsysmem + " KB");
 			
-				lvi2.SubItems.Add(string.Concat(peakpmem) + " KB");
+				lvi2.SubItems.Add(peakpmem + " KB");
 			
-				lvi2.SubItems.Add(string.Concat(peakvmem) + " KB");
+				lvi2.SubItems.Add(peakvmem + " KB");
 			
-				lvi2.SubItems.Add(string.Concat(peakwsmem) + " KB");
+				lvi2.SubItems.Add(peakwsmem + " KB");
 			
 				lvi2.SubItems.Add(process.MainWindowTitle + "");
 			
